@@ -30,6 +30,8 @@ public static class Program
     player.tag = "Player";
     var collider = player.AddComponent<Collider>();
     var triggers = new[] { battery.gameObject, door.gameObject, pickup };
+    // The keys in KeyCode's order.
+    var keyWords = new[] { "1", "2", "3", "e" };
     GameObject inside = null;
 
     void Send(string message) => GameObject.Scene.ForEach(g => g.SendMessage(message));
@@ -43,8 +45,7 @@ public static class Program
       Input.Pressed.Clear();
       foreach (var word in words)
       {
-        // The keys in KeyCode's order.
-        var key = Array.IndexOf(new[] { "1", "2", "3", "e" }, word);
+        var key = Array.IndexOf(keyWords, word);
         if (key >= 0)
         {
           Input.Pressed.Add((KeyCode)key);
